@@ -1,7 +1,6 @@
 using System.Net.Sockets;
 using System.Collections;
 using System.Collections.Generic;
-using System.Runtime.Remoting.Lifetime;
 
 namespace TcpTransferLib
 {
