@@ -37,15 +37,14 @@ namespace DortaLix
         // FindTagModelName - Remove the version bits, then determine TagModel type.
         public static string FindTagModelName(int mdid, int tmn)
         {
-            // The XTID bit is stripped from the MDID here, but tmn is compared exactly as given.
+            // The XTID bit is stripped from the MDID here.
             int mdid_mod = mdid & 0x7FF;
             // Search table for company (ignoring XTID bit)
             for (int i = 0; i < TMN_Table.Length; i++) {
-                // VerMask is applied to the table's TMN, not to the one passed in. A 0x07F mask
-                // keeps the low seven bits of the stored TMN, so the lookup only matches when tmn
-                // also has its version bits cleared.
-                int mod_mask = TMN_Table[i].TMN & TMN_Table[i].VerMask;
-                if ((TMN_Table[i].MDID == mdid_mod) && (mod_mask == tmn)) {
+                // VerMask removes the version bits of the tag's TMN: a 0x07F mask keeps its low
+                // seven bits, so a tag with version bits set still matches.
+                int mod_mask = tmn & TMN_Table[i].VerMask;
+                if ((TMN_Table[i].MDID == mdid_mod) && (mod_mask == TMN_Table[i].TMN)) {
                     return TMN_Table[i].TagModelName;
                 }
             }
