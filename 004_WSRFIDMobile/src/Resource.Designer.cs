@@ -123,7 +123,7 @@ namespace WS_RFIDMobile {
 			public const int LstEpc = 2131099677;
 			
 			// aapt resource value: 0x7f060001
-			public const int LstOrder = 2131099649;
+			public const int LstOrders = 2131099649;
 			
 			// aapt resource value: 0x7f060002
 			public const int LstProcess = 2131099650;
@@ -208,10 +208,10 @@ namespace WS_RFIDMobile {
 		public class Layout {
 			
 			// aapt resource value: 0x7f030000
-			public const int DialogOrder = 2130903040;
+			public const int OrderListView = 2130903040;
 			
 			// aapt resource value: 0x7f030001
-			public const int DialogProcess = 2130903041;
+			public const int ProcessListView = 2130903041;
 			
 			// aapt resource value: 0x7f030002
 			public const int DialogWait = 2130903042;
@@ -229,7 +229,7 @@ namespace WS_RFIDMobile {
 			public const int Main = 2130903046;
 			
 			// aapt resource value: 0x7f030007
-			public const int Scan = 2130903047;
+			public const int SpecialOrderView = 2130903047;
 			
 			// aapt resource value: 0x7f030008
 			public const int Settings = 2130903048;
@@ -251,7 +251,7 @@ namespace WS_RFIDMobile {
 		public class Raw {
 			
 			// aapt resource value: 0x7f040000
-			public const int blip = 2130968576;
+			public const int beep = 2130968576;
 			
 			static Raw() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -567,7 +567,7 @@ namespace Java.Lang
 namespace Android.Content
 {
     [Android.Runtime.Register("android/content/Context", DoNotGenerateAcw = true)]
-    public abstract class Context : Java.Lang.Object
+    public abstract partial class Context : Java.Lang.Object
     {
     }
 }

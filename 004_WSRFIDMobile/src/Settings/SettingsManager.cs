@@ -14,6 +14,8 @@ namespace WS_RFIDMobile.Settings
 
             ApplicationSettings = new AppSettings();
             ApplicationSettings.ProcessList = new List<string>();
+            ApplicationSettings.ServerIp = p.GetString("ServerIp", ApplicationSettings.ServerIp);
+            ApplicationSettings.ServerPort = p.GetInt("ServerPort", ApplicationSettings.ServerPort);
             ApplicationSettings.Username = p.GetString("Username", "");
             ApplicationSettings.Password = p.GetString("Password", "");
             ApplicationSettings.StandardOrderNumber = p.GetString("StandardOrderNumber", "");
@@ -29,6 +31,8 @@ namespace WS_RFIDMobile.Settings
             {
                 ISharedPreferences p = activity.GetSharedPreferences("DALMERO-RFIDMobile", FileCreationMode.Private);
                 ISharedPreferencesEditor e = p.Edit();
+                e.PutString("ServerIp", ApplicationSettings.ServerIp);
+                e.PutInt("ServerPort", ApplicationSettings.ServerPort);
                 e.PutString("Username", ApplicationSettings.Username);
                 e.PutString("Password", ApplicationSettings.Password);
                 e.PutString("StandardOrderNumber", ApplicationSettings.StandardOrderNumber);

@@ -54,7 +54,7 @@ namespace WS_RFIDMobile.Tools
             ThemeDeviceDefaultLight = AlertDialog.ThemeDeviceDefaultLight
         }
 
-        public void ShowDialog(int width, int height, bool canceledOutside)
+        public void ShowDialog(int width = 0, int height = 0, bool canceledOutside = true)
         {
             alert.Show();
 
