@@ -294,10 +294,7 @@ namespace Android.App
 
         public void RunOnUiThread(Action action)
         {
-            if (Ui.OnUiThread)
-                action();
-            else
-                Ui.Post(action);
+            Ui.RunOrPost(action);
         }
     }
 
@@ -328,7 +325,7 @@ namespace Android.App
 
         public void Show()
         {
-            RunOnUi(() =>
+            Ui.RunOrPost(() =>
             {
                 Owner = Ui.Top;
                 if (!Ui.Dialogs.Contains(this))
@@ -338,7 +335,7 @@ namespace Android.App
 
         public void Dismiss()
         {
-            RunOnUi(() => Ui.Dialogs.Remove(this));
+            Ui.RunOrPost(() => Ui.Dialogs.Remove(this));
         }
 
         public void SetCancelable(bool flag) { Cancelable = flag; }
@@ -349,14 +346,6 @@ namespace Android.App
         {
             positive?.Invoke(this, new DialogClickEventArgs(-1));
             Dismiss();
-        }
-
-        static void RunOnUi(Action action)
-        {
-            if (Ui.OnUiThread)
-                action();
-            else
-                Ui.Post(action);
         }
 
         public class Builder : Java.Lang.Object

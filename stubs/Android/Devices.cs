@@ -325,7 +325,9 @@ namespace Com.Rscja.Deviceapi
         public string[] ReadTagFromBuffer()
         {
             Thread.Sleep(50);
-            string[] field = Scene.Tags.ToArray();
+            string[] field;
+            lock (Scene.Tags)
+                field = Scene.Tags.ToArray();
             if (!inventory || field.Length == 0)
                 return null;
             return new[] { string.Empty, field[round++ % field.Length], string.Empty };

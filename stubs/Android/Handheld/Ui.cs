@@ -70,6 +70,15 @@ namespace Handheld
             get { return Thread.CurrentThread == thread; }
         }
 
+        // Runs now on the UI thread, else posts to it
+        public static void RunOrPost(Action action)
+        {
+            if (OnUiThread)
+                action();
+            else
+                Post(action);
+        }
+
         // Runs on the UI thread and waits for it
         public static T Invoke<T>(Func<T> func)
         {
