@@ -8,7 +8,6 @@ namespace DortaLix
     {
         public string SchemeName;
         public int Filter;
-        public int Partition;
         public string[] Segments = new string[3];
 
         public EPCTagEngine(string hex)
@@ -34,11 +33,11 @@ namespace DortaLix
 
             SchemeName = scheme.mName;
             Filter = (int)bits.ExtractIntInc(ref pos, scheme.mFilterBits);
-            Partition = (int)bits.ExtractIntInc(ref pos, scheme.mPartitionBits);
-            if (Partition >= scheme.mPartitions.Count)
-                throw new EPCTagEngineException("Invalid partition " + Partition + ".", EPCTagEngineErrorCodes.INVALID_PARTITION);
+            int partition = (int)bits.ExtractIntInc(ref pos, scheme.mPartitionBits);
+            if (partition >= scheme.mPartitions.Count)
+                throw new EPCTagEngineException("Invalid partition " + partition + ".", EPCTagEngineErrorCodes.INVALID_PARTITION);
 
-            TDTPartitionEntry entry = scheme.mPartitions[Partition];
+            TDTPartitionEntry entry = scheme.mPartitions[partition];
             for (int i = 0; i < 3; i++) {
                 if (scheme.mSegmentReserved[i] || entry.mSegmentBits[i] == 0)
                     pos += entry.mSegmentBits[i];

@@ -59,7 +59,6 @@ namespace Android.Content.PM
 {
     public enum ScreenOrientation
     {
-        Unspecified = -1,
         UserPortrait = 12,
         FullSensor = 10,
     }
@@ -114,16 +113,11 @@ namespace Android.Content
 
         public Intent(Context packageContext, Type type)
         {
-            Component = type;
         }
 
         public string Action { get; set; }
-        public Type Component { get; }
-        public ActivityFlags Flags { get; private set; }
-
         public Intent AddFlags(ActivityFlags flags)
         {
-            Flags |= flags;
             return this;
         }
 
@@ -319,7 +313,6 @@ namespace Android.App
         public string Message { get; private set; }
         public string PositiveText { get; private set; }
         public View View { get; private set; }
-        public bool Cancelable { get; private set; } = true;
         internal Activity Owner;
         EventHandler<DialogClickEventArgs> positive;
 
@@ -338,7 +331,7 @@ namespace Android.App
             Ui.RunOrPost(() => Ui.Dialogs.Remove(this));
         }
 
-        public void SetCancelable(bool flag) { Cancelable = flag; }
+        public void SetCancelable(bool flag) { }
         public void SetCanceledOnTouchOutside(bool cancel) { }
 
         // The positive button: its handler runs, then the dialog closes
@@ -376,11 +369,9 @@ namespace Android.App
 
     public class PendingIntent : Java.Lang.Object
     {
-        public Intent Intent { get; private set; }
-
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, int flags)
         {
-            return new PendingIntent { Intent = intent };
+            return new PendingIntent();
         }
     }
 }

@@ -167,11 +167,6 @@ namespace Android.Nfc
             Sensed = sensed;
         }
 
-        public byte[] GetId()
-        {
-            return Sensed.Id;
-        }
-
         // Only the tag in the field answers
         internal void CheckPresent()
         {
@@ -184,17 +179,14 @@ namespace Android.Nfc
     {
         readonly byte[] payload;
 
-        NdefRecord(string mimeType, byte[] payload)
+        NdefRecord(byte[] payload)
         {
-            MimeType = mimeType;
             this.payload = payload;
         }
 
-        public string MimeType { get; }
-
         public static NdefRecord CreateMime(string mimeType, byte[] mimeData)
         {
-            return new NdefRecord(mimeType, (byte[])mimeData.Clone());
+            return new NdefRecord((byte[])mimeData.Clone());
         }
 
         public byte[] GetPayload()

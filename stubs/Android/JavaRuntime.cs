@@ -56,12 +56,10 @@ namespace Android.Runtime
     {
         [FieldOffset(0)] internal bool z;
         [FieldOffset(0)] internal int i;
-        [FieldOffset(0)] internal long j;
         [FieldOffset(0)] internal IntPtr l;
 
         public JValue(bool value) : this() { z = value; }
         public JValue(int value) : this() { i = value; }
-        public JValue(long value) : this() { j = value; }
         public JValue(IntPtr value) : this() { l = value; }
         public JValue(IJavaObject value) : this() { l = value == null ? IntPtr.Zero : value.Handle; }
     }
@@ -234,7 +232,6 @@ namespace Android.Runtime
             {
                 case "Z": return type == typeof(bool);
                 case "I": return type == typeof(int);
-                case "J": return type == typeof(long);
                 case "[B": return type == typeof(byte[]);
                 case "Ljava/lang/String;": return type == typeof(string) || type == typeof(object);
                 default: return !type.IsValueType && type != typeof(string);
@@ -266,7 +263,6 @@ namespace Android.Runtime
                 {
                     case "Z": values[k] = args[k].z; break;
                     case "I": values[k] = args[k].i; break;
-                    case "J": values[k] = args[k].j; break;
                     default: values[k] = Target(args[k].l); break;
                 }
             }
@@ -315,7 +311,7 @@ namespace Android.Runtime
                     jni[1] = locals[0];
                     for (int k = 0; k < args.Length; k++)
                     {
-                        if (args[k] == null || args[k] is bool || args[k] is int || args[k] is long)
+                        if (args[k] == null || args[k] is bool || args[k] is int)
                             jni[k + 2] = args[k] ?? (object)IntPtr.Zero;
                         else
                             locals.Add((IntPtr)(jni[k + 2] = NewRef(args[k])));

@@ -55,20 +55,15 @@ namespace Android.Views
         public KeyEvent(KeyEventActions action, Keycode code)
         {
             Action = action;
-            KeyCode = code;
         }
 
         public KeyEventActions Action { get; }
-        public Keycode KeyCode { get; }
     }
 
     public class Window : Java.Lang.Object
     {
-        public SoftInput SoftInputMode { get; private set; }
-
         public void SetSoftInputMode(SoftInput mode)
         {
-            SoftInputMode = mode;
         }
     }
 
