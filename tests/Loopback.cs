@@ -2,7 +2,7 @@ using System.Net;
 using System.Net.Sockets;
 using Xunit;
 
-// ClientList keeps one static list for every TcpTransfer in the process: tests run one at a time.
+// The handheld scene and the app data folder are one per process: tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace WSRFID.Tests

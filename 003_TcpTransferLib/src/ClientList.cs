@@ -6,8 +6,7 @@ namespace TcpTransferLib
 {
     public class ClientList
     {
-        static ArrayList sharedClients = new ArrayList();
-        ArrayList clients = ArrayList.Synchronized(sharedClients);
+        ArrayList clients = ArrayList.Synchronized(new ArrayList());
 
         public int Count
         {

@@ -75,6 +75,12 @@ namespace TcpTransferLib
 
         public void StartServer(int port)
         {
+            listening = true;
+
+            // the first listener starts here, so that a port in use throws to the caller
+            server = new TcpListener(System.Net.IPAddress.Any, port);
+            server.Start();
+
             Thread thread = new Thread(delegate () { Listening(port); });
             thread.Start();
         }
@@ -97,16 +103,15 @@ namespace TcpTransferLib
 
         void Listening(Object obj)
         {
-            listening = true;
-
             int port = (int)obj;
 
             while (listening)
             {
                 try
                 {
-                    // server create
-                    server = new TcpListener(System.Net.IPAddress.Any, port);
+                    // server create, when the listener before it was stopped
+                    if (!server.Server.IsBound)
+                        server = new TcpListener(System.Net.IPAddress.Any, port);
 
                     // server start
                     server.Start();
@@ -123,6 +128,8 @@ namespace TcpTransferLib
                     }
                     catch
                     {
+                        // free the port for the next listener
+                        server.Stop();
                         break;
                     }
                 }
@@ -177,18 +184,20 @@ namespace TcpTransferLib
                             remainder = bufferChunk;
                         byte[] buffer = new byte[remainder];
                         int count = 0;
+                        int header_received = 0;
                         bool retry;
 
                         do
                         {
                             retry = false;
+                            count = 0;
 
                             if (supportTimeout)
                             {
                                 try
                                 {
                                     client.ReceiveTimeout = receiveTimeout;
-                                    count = client.Client.Receive(buffer, 0, buffer.Length, SocketFlags.None);
+                                    count = client.Client.Receive(buffer, header_received, buffer.Length - header_received, SocketFlags.None);
                                 }
                                 catch { }
                             }
@@ -198,7 +207,7 @@ namespace TcpTransferLib
                                 {
                                     if (client.Client.Poll(receiveTimeout * 1000, SelectMode.SelectRead))
                                     {
-                                        count = client.Client.Receive(buffer, 0, buffer.Length, SocketFlags.None);
+                                        count = client.Client.Receive(buffer, header_received, buffer.Length - header_received, SocketFlags.None);
                                     }
                                 }
                                 catch { }
@@ -211,6 +220,9 @@ namespace TcpTransferLib
                                 else
                                     throw new Exception();
                             }
+                            // the header is checked only once all of it is in
+                            else if (data == null && (header_received += count) < buffer.Length)
+                                retry = true;
                         }
                         while (retry);
 
@@ -493,7 +505,7 @@ namespace TcpTransferLib
                     clients.RemoveClient(client);
                 }
             }
-            catch { }
+            catch { send_confirm = false; }
 
             return send_confirm;
         }
@@ -547,7 +559,7 @@ namespace TcpTransferLib
                     clients.RemoveClient(client);
                 }
             }
-            catch { }
+            catch { send_confirm = false; }
 
             return send_confirm;
         }
@@ -596,7 +608,7 @@ namespace TcpTransferLib
                     }
                 }
             }
-            catch { }
+            catch { send_confirm = false; }
 
             return send_confirm;
         }
