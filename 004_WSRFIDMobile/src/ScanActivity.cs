@@ -154,6 +154,8 @@ namespace WS_RFIDMobile
 			{
 				var ordernumber = TxtOrdernumber.Text;
 				var process = TxtProcess.Text;
+				// The worker sends this copy, as scans may still be added to EpcList meanwhile.
+				var epcItems = EpcList.ToList();
 				// Only an empty process blocks sending; an empty order number or an empty list is
 				// still sent.
 				if (process == string.Empty)
@@ -189,9 +191,7 @@ namespace WS_RFIDMobile
 						// fill transferdata
 						var tdRFIDTrackingList = new TDRFIDTrackingList();
 						tdRFIDTrackingList.RFIDTrackings = new List<TDRFIDTracking>();
-						// EpcList is read from the worker thread while the UI thread may still add
-						// scans, since only the wait dialog guards it.
-						foreach (var epcItem in EpcList)
+						foreach (var epcItem in epcItems)
 						{
 							// produce transferdata
 							var tdRFIDTracking = new TDRFIDTracking();							
@@ -538,13 +538,14 @@ namespace WS_RFIDMobile
 			var idx = EpcList.FindIndex(x => x.Selected == true);
 			if (idx >= 0)
 			{
+				var removed = EpcList[idx];
 				EpcList.RemoveAt(idx);
 				// A fresh adapter is set rather than refreshed, which also drops the adapter's
 				// view state.
 				this.LstEpc.Adapter = new ListAdapter.EpcListViewAdapter(this, EpcList);
-				// Decremented even when the removed item was an unfilled order slot that was never
-				// counted.
-				ReadCounter--;
+				// An unfilled order slot was never counted.
+				if (removed.Epc != string.Empty)
+					ReadCounter--;
 				UpdateCounter();
 			}
 		}

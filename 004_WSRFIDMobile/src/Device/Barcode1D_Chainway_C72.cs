@@ -58,11 +58,11 @@ namespace WS_RFIDMobile.Device
                         barcode = barcode.TrimEnd('\r', '\n');
                         OnBarcodeScan?.Invoke(barcode);
                     }
-
-                    Stop();
                 }
                 catch
                 { }
+
+                Stop();
             });
 
             t.Start();

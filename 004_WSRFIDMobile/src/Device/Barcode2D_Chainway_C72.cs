@@ -55,7 +55,9 @@ namespace WS_RFIDMobile.Device
                 barcodeScanner.Scan();
             }
             catch
-            { }
+            {
+                IsScanning = false;
+            }
         }
 
         public void Stop()

@@ -65,11 +65,10 @@ namespace WS_RFIDMobile.Device
         public void Start()
         {
             IsReading = true;
+            reading = true;
 
             Thread t = new Thread(() =>
             {
-                reading = true;
-
                 try
                 {
                     uhfAPI.StartInventory(1, 4);
