@@ -60,7 +60,7 @@ namespace DortaLix
 
             // The G2X and G2i cases rule each other out by TMN, so at most one of the two serial
             // flags is ever set and both share one field.
-            if (tag_barray.BitLength > startPos && MDID == 6) {
+            if (tag_barray.BitLength >= startPos + 32 && MDID == 6) {
                 if (TMN == 0x0003 || TMN == 0x0004) {
                     // NXP G2X (Only these support serial number)
                     NXP_G2_Serial = (uint)tag_barray.ExtractIntInc(ref startPos, 32);
@@ -70,7 +70,7 @@ namespace DortaLix
 
             // If an XTID was read, startPos is 16 bits further on, so this serial would come from
             // a different offset.
-            if (tag_barray.BitLength > startPos && MDID == 6) {
+            if (tag_barray.BitLength >= startPos + 32 && MDID == 6) {
                 if (TMN == 0x0806 || TMN == 0x0807) {
                     // NXP G2i (Only these support serial number)
                     NXP_G2_Serial = (uint)tag_barray.ExtractIntInc(ref startPos, 32);
