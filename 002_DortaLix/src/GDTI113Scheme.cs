@@ -10,7 +10,7 @@ namespace DortaLix
         {
             mName = "gdti-113";
             mFriendlyName = "Global Document Type Identifier";
-            mHeader = 58;
+            mHeader = EPCDef.HDR_GDTI113;
             mTotalBits = 113;
             // The serial is a numeric string, so leading zeros in it are kept instead of being
             // lost as they would in an integer.

@@ -10,7 +10,7 @@ namespace DortaLix
         {
             mName = "gdti-96";
             mFriendlyName = "Global Document Type Identifier";
-            mHeader = 44;
+            mHeader = EPCDef.HDR_GDTI96;
             mTotalBits = 96;
             mSegmentGS1Name[0] = "Company Prefix";
             mSegmentGS1Name[1] = "Document Type";

@@ -8,7 +8,7 @@ namespace DortaLix
         {
             mName = "giai-202";
             mFriendlyName = "Global Individual Asset Identifier";
-            mHeader = 56;
+            mHeader = EPCDef.HDR_GIAI202;
             mTotalBits = 202;
             mSegmentPad[1] = false;
             // The asset reference is stored as 7-bit characters, so it is not zero padded like an

@@ -10,7 +10,7 @@ namespace DortaLix
         {
             mName = "gid-96";
             mFriendlyName = "";                             // There is no friendly name in the spec
-            mHeader = 53;
+            mHeader = EPCDef.HDR_GID96;
             mTotalBits = 96;
             // This scheme has no filter or partition field, so the three segments follow the 8-bit
             // header directly.

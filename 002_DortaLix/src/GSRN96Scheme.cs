@@ -8,7 +8,7 @@ namespace DortaLix
         {
             mName = "gsrn-96";
             mFriendlyName = "Global Service Relation Number";
-            mHeader = 45;
+            mHeader = EPCDef.HDR_GSRN96;
             mTotalBits = 96;
 
             // Segment 2 holds the 24 reserved bits rather than a serial, so it carries no name.

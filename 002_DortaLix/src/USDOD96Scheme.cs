@@ -10,7 +10,7 @@ namespace DortaLix
         {
             mName = "usdod-96";
             mFriendlyName = "United States Department of Defense";
-            mHeader = 47;
+            mHeader = EPCDef.HDR_USDOD96;
             mTotalBits = 96;
             // A 4-bit filter and no partition field: 8+4+48+36 = 96 bits.
             mFilterBits = 4;
