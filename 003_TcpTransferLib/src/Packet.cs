@@ -48,10 +48,7 @@ namespace TcpTransferLib
             byte[] header_byte = Packet.GetBytes(HEADER); // Header - Packet_Size - Data
             byte[] length_byte = Packet.GetBytes((uint)data.Length);
 
-            byte[] final_array = new byte[8 + data.Length];
-            final_array = Combine(header_byte, length_byte, data);
-
-            return final_array;
+            return Combine(header_byte, length_byte, data);
         }
 
         public static bool CheckHeader(byte[] received_data)
@@ -98,7 +95,7 @@ namespace TcpTransferLib
 
         public static uint GetPacketSize(byte[] received_data)
         {
-            return ToUInt32(received_data, 4);
+            return ToUInt32(received_data, HEADER_SIZE);
         }
     }
 }

@@ -101,10 +101,8 @@ namespace TcpTransferLib
             catch { }
         }
 
-        void Listening(Object obj)
+        void Listening(int port)
         {
-            int port = (int)obj;
-
             while (listening)
             {
                 try
@@ -617,7 +615,7 @@ namespace TcpTransferLib
         {
             string received_data = null;
 
-            bool receive_async = false;
+            bool receive_confirm = false;
 
             try
             {
@@ -628,13 +626,13 @@ namespace TcpTransferLib
                     if (data != null)
                     {
                         received_data = Encoding.UTF8.GetString(data, 0, data.Length);
-                        receive_async = true;
+                        receive_confirm = true;
                     }
                 }
             }
             catch { }
 
-            if (!receive_async)
+            if (!receive_confirm)
             {
                 clients.RemoveClient(client);
             }
@@ -646,7 +644,7 @@ namespace TcpTransferLib
         {
             byte[] data = null;
 
-            bool receive_async = false;
+            bool receive_confirm = false;
 
             try
             {
@@ -656,13 +654,13 @@ namespace TcpTransferLib
 
                     if (data != null)
                     {
-                        receive_async = true;
+                        receive_confirm = true;
                     }
                 }
             }
             catch { }
 
-            if (!receive_async)
+            if (!receive_confirm)
             {
                 clients.RemoveClient(client);
             }
