@@ -82,14 +82,14 @@ namespace WS_RFIDMobile.Device
                     // OnNewIntent.
                     Intent intent = new Intent(CurrentActivity, CurrentActivity.GetType()).AddFlags(ActivityFlags.SingleTop);
 
-                    var pendingIntnet = PendingIntent.GetActivity(CurrentActivity, 0, intent, 0);
+                    var pendingIntent = PendingIntent.GetActivity(CurrentActivity, 0, intent, 0);
 
                     IntentFilter filter = new IntentFilter(NfcAdapter.ActionTechDiscovered);
 
                     // The tech lists are OR'ed: a tag matches if it supports every tech in any one
                     // inner array, so an Ndef-only tag or a MifareClassic-only tag both get routed
                     // here.
-                    NfcDevice.EnableForegroundDispatch(CurrentActivity, pendingIntnet, new IntentFilter[] { filter },
+                    NfcDevice.EnableForegroundDispatch(CurrentActivity, pendingIntent, new IntentFilter[] { filter },
                         new string[][] {
                             new string[] { NFCTechs.Ndef },
                             new string[] { NFCTechs.MifareClassic }

@@ -36,13 +36,13 @@ namespace WS_RFIDMobile.Tools
 
             AlertDialog.Builder builder = new AlertDialog.Builder(_activity, (int)theme);
 
-            View viewProcess = _activity.LayoutInflater.Inflate(layoutResId, null);
+            View view = _activity.LayoutInflater.Inflate(layoutResId, null);
 
-            builder.SetView(viewProcess);
+            builder.SetView(view);
 
             alert = builder.Create();
 
-            DialogView = viewProcess;
+            DialogView = view;
         }
 
         public enum Themes
